@@ -28,7 +28,7 @@ namespace RemoteJukebox
 			}
 
 			RemoteClass ipcObj = new RemoteClass();
-			IpcClientChannel clientChannel = new IpcClientChannel("StyleJukeboxAppRemoteConnection", null);
+			IpcClientChannel clientChannel = new IpcClientChannel("StyleJukeboxAppRemoteConnection", new BinaryClientFormatterSinkProvider());
 			ChannelServices.RegisterChannel(clientChannel, false);
 			string url = string.Format("ipc://{0}/{1}", "StyleJukeboxAppRemoteConnection", "StyleJukeboxAppRemoteConnection");
 
