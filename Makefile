@@ -1,4 +1,4 @@
-# Builds into bin/; the stand-in player takes its channel and exe name from src/Program.cs.
+# The stand-in player takes its channel and exe name from src/Program.cs.
 all: bin/RemoteJukebox.exe bin/Player.exe
 
 bin/RemoteJukebox.exe: src/*.cs stubs/XEngine.cs

@@ -1,5 +1,4 @@
 #!/bin/sh
-# Builds, then runs a test a job through bin/RemoteJukebox.exe.
 make -s || exit 1
 cd bin
 p=0 f=0
@@ -7,8 +6,8 @@ t() { [ "$2" = "$3" ] && p=$((p+1)) || { f=$((f+1)); echo "FAIL: $1"; }; }
 # Job 3: no argument: it prints nothing.
 t "no argument" "$(mono RemoteJukebox.exe </dev/null 2>&1; echo $?)" 0
 # Jobs 2, 1: the first file starts the player, which lives on the pipe and gets the second.
-(sleep 4 | mono RemoteJukebox.exe a.mp3 >out 2>&1) &
-sleep 2
+(sleep 5 | mono RemoteJukebox.exe a.mp3 >out 2>&1) &
+sleep 3
 (mono RemoteJukebox.exe "b c.mp3" >>out 2>&1)
 wait
 t "hand over" "$(cat out)" "Playing a.mp3

@@ -22,9 +22,6 @@ namespace RemoteJukebox
 			if (processes.Length == 0)
 			{
 				Process.Start(Application.StartupPath + "\\Style Jukebox.exe");
-				// The fixed wait gives a newly started player time to open its channel; too short
-				// a wait makes the call throw.
-				Thread.Sleep(500);
 			}
 
 			RemoteClass ipcObj = new RemoteClass();
@@ -35,13 +32,23 @@ namespace RemoteJukebox
 			// The IPC URL uses the same name for the port and the object URI; both must match what
 			// the player registers, or the property set fails.
 			ipcObj = (RemoteClass)RemotingServices.Connect(typeof(RemoteClass), url);
-			try
+			// A player just started gets ten seconds to open its channel.
+			for (int wait = processes.Length == 0 ? 20 : 0; ; wait--)
 			{
-				ipcObj.Message = args[0];
-			}
-			catch (Exception ex)
-			{
-				MessageBox.Show(ex.ToString());
+				try
+				{
+					ipcObj.Message = args[0];
+				}
+				catch (RemotingException) when (wait > 0)
+				{
+					Thread.Sleep(500);
+					continue;
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.ToString());
+				}
+				break;
 			}
 
 			Process.GetCurrentProcess().Kill();

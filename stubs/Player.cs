@@ -10,6 +10,7 @@ namespace Player
 	{
 		static void Main()
 		{
+			System.Threading.Thread.Sleep(1000);
 			ChannelServices.RegisterChannel(new IpcServerChannel(Channel.Name), false);
 			RemotingConfiguration.RegisterWellKnownServiceType(typeof(RemoteClass), Channel.Name, WellKnownObjectMode.Singleton);
 			System.Console.ReadLine();
