@@ -16,5 +16,6 @@ Playing b c.mp3"
 mkdir -p t && cp /bin/sleep "t/$(ls *\ *)" && "t/$(ls *\ *)" 3 &
 sleep 1
 t "failed hand-over" "$(mono RemoteJukebox.exe a.mp3 2>&1 | grep -c MessageBox.Show)" 2
+wait
 echo "$p passed, $f failed"
 [ $f = 0 ]
