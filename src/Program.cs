@@ -24,7 +24,7 @@ namespace RemoteJukebox
 				Process.Start(Application.StartupPath + "\\Style Jukebox.exe");
 			}
 
-			RemoteClass ipcObj = new RemoteClass();
+			RemoteClass ipcObj;
 			IpcClientChannel clientChannel = new IpcClientChannel("StyleJukeboxAppRemoteConnection", new BinaryClientFormatterSinkProvider());
 			ChannelServices.RegisterChannel(clientChannel, false);
 			string url = string.Format("ipc://{0}/{1}", "StyleJukeboxAppRemoteConnection", "StyleJukeboxAppRemoteConnection");
